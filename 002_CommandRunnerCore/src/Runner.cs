@@ -24,6 +24,10 @@ namespace CommandRunner.Core
 		
 		private List<CommandResult> _executionTable = new List<CommandResult>();
 
+		// A command's final Status is set before it is reported, so a command counts as finished
+		// only once ProcessFinishedCommand has reported it.
+		private HashSet<CommandResult> _reportedCommands = new HashSet<CommandResult>();
+
 		public Runner(ICommandRunnerConfigurationManager configurationManager, ICommandRunnerClientDataTransport dataTransport)
 		{
 			_configurationManager = configurationManager;
@@ -110,11 +114,10 @@ namespace CommandRunner.Core
 				commandProcessor.RunCommand();
 			}
 
-			// Wait only holds while the status is InProgress; if it is still NotStarted the loop
-			// does not block.
+			// Wait holds until the command is reported.
 			if (commandResult.Command.Wait)
 			{
-				while (commandResult.Status == CommandExecutionStatus.InProgress)
+				while (!IsReported(commandResult))
 				{
 					Thread.Sleep(WaitTime);
 				}
@@ -165,19 +168,32 @@ namespace CommandRunner.Core
 					CommandFailed(commandResult);
 				}
 			}
+
+			lock (_reportedCommands)
+			{
+				_reportedCommands.Add(commandResult);
+			}
 		}
 		
 		private bool AllFinished()
 		{
 			foreach (var commandResult in _executionTable)
 			{
-				if (commandResult.Status == CommandExecutionStatus.InProgress || commandResult.Status == CommandExecutionStatus.NotStarted)
+				if (commandResult.Status != CommandExecutionStatus.Skipped && !IsReported(commandResult))
 				{
 					return false;
 				}
 			}
 			
 			return true;
+		}
+
+		private bool IsReported(CommandResult commandResult)
+		{
+			lock (_reportedCommands)
+			{
+				return _reportedCommands.Contains(commandResult);
+			}
 		}
 
 		private CommandExecutionStatus CalculateSuccess()

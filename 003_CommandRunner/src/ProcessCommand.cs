@@ -1,6 +1,6 @@
 using System;
 
-namespace CommandRunner
+namespace CommandRunner.ProcessCommand
 {
     public delegate void CommandProcessedDelegate(CommandRunner.Model.CommandResult commandResult);
 
@@ -37,7 +37,7 @@ namespace CommandRunner
 
         public void RunCommand()
         {
-            commandResult.Status = CommandRunner.Model.CommandExecutionStatus.Running;
+            commandResult.Status = CommandRunner.Model.CommandExecutionStatus.InProgress;
             this.process.Start();
 
             if (!commandResult.Command.InteractiveWindow)
@@ -47,6 +47,10 @@ namespace CommandRunner
                 this.process.BeginOutputReadLine();
                 this.process.BeginErrorReadLine();
             }
+
+            // Set once the reads have begun, so that Exited, raised at once if the command has
+            // already ended, waits for all of its output.
+            process.EnableRaisingEvents = true;
         }
 
         private void PrepareCommand()
@@ -56,12 +60,11 @@ namespace CommandRunner
             stdOutput = "Std Out:" + Environment.NewLine;
             stdError = "Std Err:" + Environment.NewLine;
 
-            process.EnableRaisingEvents = true;
             // Redirecting standard output and error requires UseShellExecute to be false.
             process.StartInfo.UseShellExecute = false;
 
             // Raised on a thread-pool thread, so listeners are notified off the caller's thread.
-            // Needs EnableRaisingEvents, set just above.
+            // Needs EnableRaisingEvents, set in RunCommand.
             process.Exited += (c, d) => { CommandFinishedRunning(commandResult, process); };
 
             //Prepare command for execution
@@ -91,11 +94,13 @@ namespace CommandRunner
         }
 
         /// <summary>
-        /// Output is built from the text collected so far, then Status is set, then listeners are
-        /// told.
+        /// Output is built once both streams are read to their end, then Status is set, then
+        /// listeners are told.
         /// </summary>
         private void CommandFinishedRunning(Model.CommandResult commandResult, System.Diagnostics.Process cmd)
         {
+            // Exited can fire before the last redirected lines are read; this waits for them.
+            cmd.WaitForExit();
             if (!commandResult.Command.InteractiveWindow)
                 commandResult.Output = stdOutput + stdError;
             else
@@ -106,7 +111,7 @@ namespace CommandRunner
             if (cmd.ExitCode != 0)
                 commandResult.Status = Model.CommandExecutionStatus.Failed;
             else
-                commandResult.Status = Model.CommandExecutionStatus.Finished;
+                commandResult.Status = Model.CommandExecutionStatus.Success;
 
             if (commandProcessed != null)
                 commandProcessed(commandResult);

@@ -48,9 +48,9 @@ namespace CommandRunner.Console.Command
 
             var commandStatus = runner.RunCommands();
 
-            // Anything but Successful yields exit code 2, so callers can tell failure from success
+            // Anything but Success yields exit code 2, so callers can tell failure from success
             // (0).
-            if (commandStatus == Model.CommandExecutionStatus.Successful)
+            if (commandStatus == Model.CommandExecutionStatus.Success)
                 return 0;
             else
                 return 2;

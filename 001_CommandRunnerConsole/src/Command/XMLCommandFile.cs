@@ -48,8 +48,8 @@ namespace CommandRunner.Console.Command
 
             var commandStatus = runner.RunCommands();
 
-            // Exit code 0 only for Successful; every other status returns 2.
-            if (commandStatus == Model.CommandExecutionStatus.Successful)
+            // Exit code 0 only for Success; every other status returns 2.
+            if (commandStatus == Model.CommandExecutionStatus.Success)
                 return 0;
             else
                 return 2;

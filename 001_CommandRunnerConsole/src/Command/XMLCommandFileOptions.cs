@@ -10,7 +10,7 @@ namespace CommandRunner.Console.Command
         /// <summary>
         /// Required, so parsing fails before Execute if no path is given.
         /// </summary>
-        [Option("x", "xmlpath", HelpText = "The path to a XML file to run commands from", Required = true)]
-        public string XmlPath;
+        [Option('x', "xmlpath", HelpText = "The path to a XML file to run commands from", Required = true)]
+        public string XmlPath { get; set; }
     }
 }
