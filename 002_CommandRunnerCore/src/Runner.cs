@@ -35,8 +35,8 @@ namespace CommandRunner.Core
 		}
 
 		/// <summary>
-		/// Runs commands in list order and blocks until none is NotStarted or InProgress, then
-		/// reports Success only if every command succeeded.
+		/// Runs commands in list order and blocks until each is reported or skipped, then reports
+		/// Success only if every command succeeded.
 		/// </summary>
 		public CommandExecutionStatus RunCommands()
 		{
