@@ -32,11 +32,11 @@ namespace WCFDataTransport
 
         public bool CheckCommandStatusOnServer(CommandResult commandResult)
         {
-            var status = Call(commandResult, service => service.GetCommandStatus(commandResult.CommandId));
-            while (status == CommandExecutionStatus.NotStarted || status == CommandExecutionStatus.InProgress)
+            CommandExecutionStatus status;
+            while ((status = Call(commandResult, service => service.GetCommandStatus(commandResult.CommandId))) == CommandExecutionStatus.NotStarted
+                || status == CommandExecutionStatus.InProgress)
             {
                 Thread.Sleep(WaitTime);
-                status = Call(commandResult, service => service.GetCommandStatus(commandResult.CommandId));
             }
             return true;
         }
