@@ -113,6 +113,9 @@ namespace CommandRunner.ProcessCommand
             else
                 commandResult.Status = Model.CommandExecutionStatus.Success;
 
+            // Output and ExitCode are read, so the process's handles and pipes can be released.
+            cmd.Dispose();
+
             if (commandProcessed != null)
                 commandProcessed(commandResult);
         }

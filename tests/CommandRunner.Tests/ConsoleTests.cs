@@ -50,6 +50,10 @@ namespace CommandRunner.Tests
 
             Assert.Equal(2, exitCode);
             Assert.Contains("Std Err:\nbroken\n", output);
+
+            (exitCode, output) = TestEnvironment.RunConsole("singlecommand", "-c", "echo hi", "-w", "/nonexistent");
+            Assert.Equal(2, exitCode);
+            Assert.Contains("No such file or directory", output);
         }
 
         [Fact]
@@ -94,7 +98,8 @@ namespace CommandRunner.Tests
                 File.WriteAllText(file, @"<SimpleCommandList>
   <SimpleCommand><Execute>sleep 1; echo remote late</Execute><Server>localhost</Server><Port>" + port + @"</Port><Wait>false</Wait></SimpleCommand>
   <SimpleCommand><Execute>echo local</Execute></SimpleCommand>
-  <SimpleCommand><Execute>echo remote; exit 4</Execute><Server>localhost</Server><Port>" + port + @"</Port></SimpleCommand>
+  <SimpleCommand><Execute>echo remote; exit 4</Execute><Server>localhost</Server><Port>" + port + @"</Port><Monitor>true</Monitor></SimpleCommand>
+  <SimpleCommand><Execute>echo after</Execute></SimpleCommand>
 </SimpleCommandList>");
 
                 var (exitCode, output) = TestEnvironment.RunConsole("xmlcommandfile", "-x", file);
@@ -104,6 +109,7 @@ namespace CommandRunner.Tests
                 Assert.Contains("Std Out:\nlocal\n", output);
                 Assert.Contains("echo remote; exit 4\nStd Out:\nremote\n", output);
                 Assert.Contains("Std Out:\nremote late\n", output);
+                Assert.Contains("Command Skipped: echo after", output);
             }
         }
 

@@ -32,7 +32,7 @@ namespace CommandRunner.Tests
         [Fact]
         public void MonitoredFailureSkipsTheRestAndListsThem()
         {
-            var runner = CreateRunner(Command("true"), Command("exit 1", monitor: true), Command("echo a"), Command("echo b"));
+            var runner = CreateRunner(Command("true", monitor: true), Command("exit 1", monitor: true), Command("echo a"), Command("echo b"));
 
             Assert.Equal(CommandExecutionStatus.Failed, runner.RunCommands());
             Assert.Equal(new[] { "true" }, completed);
