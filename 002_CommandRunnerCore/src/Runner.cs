@@ -111,18 +111,7 @@ namespace CommandRunner.Core
 
 				commandProcessor.CommandFinished += ProcessFinishedCommand;
 
-				try
-				{
-					commandProcessor.RunCommand();
-				}
-				catch (Exception ex)
-				{
-					// A command that cannot start, such as one with a missing working directory, is
-					// reported as failed, as a remote command is.
-					commandResult.Output = ex.GetType() + ex.Message + ex.StackTrace;
-					commandResult.Status = CommandExecutionStatus.Failed;
-					ProcessFinishedCommand(commandResult);
-				}
+				commandProcessor.RunCommand();
 			}
 
 			// Wait holds until the command is reported.

@@ -38,7 +38,20 @@ namespace CommandRunner.ProcessCommand
         public void RunCommand()
         {
             commandResult.Status = CommandRunner.Model.CommandExecutionStatus.InProgress;
-            this.process.Start();
+            try
+            {
+                this.process.Start();
+            }
+            catch (Exception ex)
+            {
+                // A command that cannot start, such as one with a missing working directory, is
+                // reported as failed.
+                commandResult.Output = ex.GetType() + ex.Message + ex.StackTrace;
+                commandResult.Status = CommandRunner.Model.CommandExecutionStatus.Failed;
+                if (commandProcessed != null)
+                    commandProcessed(commandResult);
+                return;
+            }
 
             if (!commandResult.Command.InteractiveWindow)
             {

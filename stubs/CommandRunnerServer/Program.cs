@@ -48,15 +48,7 @@ namespace CommandRunnerServer
                     var commandResult = (CommandResult)Read(argument, typeof(CommandResult));
                     Commands[commandResult.CommandId] = commandResult;
                     Console.WriteLine("Running " + commandResult.CommandId + ": " + commandResult.Command.Execute);
-                    try
-                    {
-                        new CommandRunner.ProcessCommand.ProcessCommand(commandResult).RunCommand();
-                    }
-                    catch (Exception ex)
-                    {
-                        commandResult.Output = ex.Message;
-                        commandResult.Status = CommandExecutionStatus.Failed;
-                    }
+                    new CommandRunner.ProcessCommand.ProcessCommand(commandResult).RunCommand();
                     result = true;
                     break;
                 case "GetCommandStatus":
