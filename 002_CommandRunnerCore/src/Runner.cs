@@ -20,7 +20,7 @@ namespace CommandRunner.Core
 
 		private ICommandRunnerConfigurationManager _configurationManager;
 
-		private ICommandRunnerClientDataTransport _dateTransport;
+		private ICommandRunnerClientDataTransport _dataTransport;
 		
 		private List<CommandResult> _executionTable = new List<CommandResult>();
 
@@ -31,7 +31,7 @@ namespace CommandRunner.Core
 		public Runner(ICommandRunnerConfigurationManager configurationManager, ICommandRunnerClientDataTransport dataTransport)
 		{
 			_configurationManager = configurationManager;
-			_dateTransport = dataTransport;
+			_dataTransport = dataTransport;
 		}
 
 		/// <summary>
@@ -128,11 +128,11 @@ namespace CommandRunner.Core
 		{
 			try
 			{
-				if (_dateTransport.StartCommandOnServer(commandResult))
+				if (_dataTransport.StartCommandOnServer(commandResult))
 				{
-					if (_dateTransport.CheckCommandStatusOnServer(commandResult))
+					if (_dataTransport.CheckCommandStatusOnServer(commandResult))
 					{
-						_dateTransport.GetCommandResultFromServer(commandResult);
+						_dataTransport.GetCommandResultFromServer(commandResult);
 					}
 				}
 			}
