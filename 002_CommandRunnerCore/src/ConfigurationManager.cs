@@ -61,15 +61,13 @@ namespace CommandRunner.Core
 		{
 			var serializer = new XmlSerializer(typeof(SimpleCommandList));
 
-			SimpleCommandList result;
 			// DTD processing is prohibited and no resolver is set, so the file cannot pull in
 			// external entities.
 			using (TextReader reader = new StreamReader(xmlFilePath))
 			using (var xmlReader = XmlReader.Create(reader, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
 			{
-				result = (SimpleCommandList)serializer.Deserialize(xmlReader);
+				return (SimpleCommandList)serializer.Deserialize(xmlReader);
 			}
-			return result;
 		}
 	}
 

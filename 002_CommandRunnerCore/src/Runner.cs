@@ -48,10 +48,8 @@ namespace CommandRunner.Core
 				_executionTable.Add(commandResult);
 			}
 
-			foreach (var result in _executionTable)
+			foreach (var commandResult in _executionTable)
 			{
-				var commandResult = result;
-
 				// Once a monitored command fails, every later entry is marked Skipped rather than
 				// launched.
 				if (_continueRunning)

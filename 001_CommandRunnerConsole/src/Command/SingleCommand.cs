@@ -62,8 +62,7 @@ namespace CommandRunner.Console.Command
             // what they mean.
             var configManager = new ConfigurationManagerSingleCommand(command, server, port, workingDirectory,interactive, monitorSuccess);
             var transport = new WCFDataTransport.CommandRunnerClient();
-            var runner = new Runner(configManager, transport);
-            return runner;
+            return new Runner(configManager, transport);
         }
     }
 }

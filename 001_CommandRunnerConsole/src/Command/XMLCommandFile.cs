@@ -59,8 +59,7 @@ namespace CommandRunner.Console.Command
         {
             var configManager = new ConfigurationManagerXML(xmlPath);
             var transport = new WCFDataTransport.CommandRunnerClient();
-            var runner = new Runner(configManager, transport);
-            return runner;
+            return new Runner(configManager, transport);
         }
     }
 }
