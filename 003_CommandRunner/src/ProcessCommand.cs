@@ -1,14 +1,16 @@
 using System;
+using System.Diagnostics;
+using CommandRunner.Model;
 
 namespace CommandRunner.ProcessCommand
 {
-    public delegate void CommandProcessedDelegate(CommandRunner.Model.CommandResult commandResult);
+    public delegate void CommandProcessedDelegate(CommandResult commandResult);
 
     public class ProcessCommand
     {
         private CommandProcessedDelegate commandProcessed;
-        private System.Diagnostics.Process process;
-        private CommandRunner.Model.CommandResult commandResult;
+        private Process process;
+        private CommandResult commandResult;
         private string stdOutput;
         private string stdError;
 
@@ -27,17 +29,17 @@ namespace CommandRunner.ProcessCommand
         /// <summary>
         /// The process is configured here, so each instance is set up for a single command.
         /// </summary>
-        public ProcessCommand(Model.CommandResult cmdResult)
+        public ProcessCommand(CommandResult cmdResult)
         {
             commandResult = cmdResult;
-            this.process = new System.Diagnostics.Process();
+            this.process = new Process();
 
             PrepareCommand();
         }
 
         public void RunCommand()
         {
-            commandResult.Status = CommandRunner.Model.CommandExecutionStatus.InProgress;
+            commandResult.Status = CommandExecutionStatus.InProgress;
             try
             {
                 this.process.Start();
@@ -47,7 +49,7 @@ namespace CommandRunner.ProcessCommand
                 // A command that cannot start, such as one with a missing working directory, is
                 // reported as failed.
                 commandResult.Output = ex.GetType() + ex.Message + ex.StackTrace;
-                commandResult.Status = CommandRunner.Model.CommandExecutionStatus.Failed;
+                commandResult.Status = CommandExecutionStatus.Failed;
                 if (commandProcessed != null)
                     commandProcessed(commandResult);
                 return;
@@ -78,7 +80,7 @@ namespace CommandRunner.ProcessCommand
 
             // Raised on a thread-pool thread, so listeners are notified off the caller's thread.
             // Needs EnableRaisingEvents, set in RunCommand.
-            process.Exited += (c, d) => { CommandFinishedRunning(commandResult, process); };
+            process.Exited += (sender, e) => { CommandFinishedRunning(commandResult, process); };
 
             //Prepare command for execution
             process.StartInfo.FileName = "cmd.exe"; 
@@ -90,19 +92,19 @@ namespace CommandRunner.ProcessCommand
 
             if (commandResult.Command.InteractiveWindow)
             {
-                this.process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Normal;
+                this.process.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                 this.process.StartInfo.CreateNoWindow = false;
                 this.process.StartInfo.RedirectStandardOutput = false;
                 this.process.StartInfo.RedirectStandardError = false;        
             }
             else
             {
-                this.process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                this.process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                 this.process.StartInfo.CreateNoWindow = true;
                 this.process.StartInfo.RedirectStandardOutput = true;
                 this.process.StartInfo.RedirectStandardError = true;
-                process.OutputDataReceived += new System.Diagnostics.DataReceivedEventHandler(StandardOutputHandler);
-                process.ErrorDataReceived += new System.Diagnostics.DataReceivedEventHandler(StandardErrorHandler);
+                process.OutputDataReceived += StandardOutputHandler;
+                process.ErrorDataReceived += StandardErrorHandler;
             }
         }
 
@@ -110,7 +112,7 @@ namespace CommandRunner.ProcessCommand
         /// Output is built once both streams are read to their end, then Status is set, then
         /// listeners are told.
         /// </summary>
-        private void CommandFinishedRunning(Model.CommandResult commandResult, System.Diagnostics.Process cmd)
+        private void CommandFinishedRunning(CommandResult commandResult, Process cmd)
         {
             // Exited can fire before the last redirected lines are read; this waits for them.
             cmd.WaitForExit();
@@ -122,9 +124,9 @@ namespace CommandRunner.ProcessCommand
             // ExitCode comes from cmd.exe, which passes on the exit code of the command it ran, so
             // any non-zero code counts as Failed.
             if (cmd.ExitCode != 0)
-                commandResult.Status = Model.CommandExecutionStatus.Failed;
+                commandResult.Status = CommandExecutionStatus.Failed;
             else
-                commandResult.Status = Model.CommandExecutionStatus.Success;
+                commandResult.Status = CommandExecutionStatus.Success;
 
             // Output and ExitCode are read, so the process's handles and pipes can be released.
             cmd.Dispose();
@@ -133,13 +135,13 @@ namespace CommandRunner.ProcessCommand
                 commandProcessed(commandResult);
         }
         
-        private void StandardOutputHandler(object sender, System.Diagnostics.DataReceivedEventArgs line)
+        private void StandardOutputHandler(object sender, DataReceivedEventArgs line)
         {
             // At end of stream Data is null, which appends one more empty line.
             stdOutput += line.Data + Environment.NewLine;
         }
 
-        private void StandardErrorHandler(object sender, System.Diagnostics.DataReceivedEventArgs line)
+        private void StandardErrorHandler(object sender, DataReceivedEventArgs line)
         {
             stdError += line.Data + Environment.NewLine;
         }
