@@ -34,7 +34,7 @@ namespace CommandRunner.Core
 				simpleCommand.Port = port.Value;
 			}
 			simpleCommand.Monitor = monitorSuccess;
-			// A single command always blocks the runner until it leaves InProgress.
+			// A single command always blocks the runner until it has been reported.
 			simpleCommand.Wait = true;
 			simpleCommand.WorkingDirectory = workingDirectory;
 			simpleCommand.InteractiveWindow = interactive;
